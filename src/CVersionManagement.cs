@@ -82,6 +82,33 @@ public class CVersionManagement
         keVersionDiffer = ke_VersionDiffer.kVD_NoAvailableAnswer;
     }
 
+    /// <summary>
+    /// Reads the page at address into SReply1 and sets bDownload only when that worked, so
+    /// VerifyVersion compares nothing after a failed read.
+    /// </summary>
+    public void ReadVersionWebPage()
+    {
+        bDownload = false;
+        if (bWebClient == true)
+        {
+            try
+            {
+                myWebClient = new WebClient();
+                SReply1 = myWebClient.DownloadString(address);
+                bDownload = true;
+            }
+            catch (WebException)
+            {
+                // No network, no server or an error answer: keVersionDiffer keeps
+                // kVD_NoAvailableAnswer and the caller asks again later.
+            }
+            finally
+            {
+                myWebClient.Dispose();
+            }
+        }
+    }
+
     public void VerifyVersion()
     {
         // Nothing is parsed or compared unless bDownload is set, so keVersionDiffer keeps its

@@ -1,0 +1,14 @@
+namespace sdt_interface
+{
+	using System;
+	using System.Windows.Forms;
+
+	public class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
+	}
+}
