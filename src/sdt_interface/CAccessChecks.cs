@@ -37,7 +37,7 @@ namespace sdt_interface
 		private List<KeyValuePair<int, string>> lstTests = new List<KeyValuePair<int, string>>();
 
 		/// <summary>
-		/// aErrorOpt holds the NULL pointer, buffer overflow, buffer underflow and negative
+		/// aErrorOptions holds the NULL pointer, buffer overflow, buffer underflow and negative
 		/// pointer index operations, in this order.
 		/// </summary>
 		public CAccessChecks(string sSourceCode, string[] aErrorOptions)
