@@ -128,8 +128,8 @@ public class CVersionManagement
             };
             SReply1 = SReply2.Substring(0, i);
 
-            // Each part runs up to the next dot; when the dots run out, the remaining parts come
-            // out empty and Convert.ToInt32 throws FormatException on them.
+            // Each part runs up to the next dot; a part past the end of the text reads as 0, so
+            // "1.3" is compared as 1.3.0.0.
             int start = 0;
             i = 0;
             while ((i < SReply1.Length) && (String.Compare(SReply1.Substring(i, 1), ".") != 0))
@@ -143,19 +143,19 @@ public class CVersionManagement
             {
                 i = i + 1;
             };
-            SMinor_Web = SReply1.Substring(start, (i - start));
+            SMinor_Web = (start < SReply1.Length) ? SReply1.Substring(start, (i - start)) : "0";
             i = i + 1;
             start = i;
             while ((i < SReply1.Length) && (String.Compare(SReply1.Substring(i, 1), ".") != 0))
             {
                 i = i + 1;
             };
-            SBuild_Web = SReply1.Substring(start, (i - start));
+            SBuild_Web = (start < SReply1.Length) ? SReply1.Substring(start, (i - start)) : "0";
             i = i + 1;
             start = i;
             // Everything after the third dot becomes the revision, so "1.2.3.4.5" gives "4.5",
             // which fails to convert.
-            SRevision_Web = SReply1.Substring(start);
+            SRevision_Web = (start < SReply1.Length) ? SReply1.Substring(start) : "0";
 
             // Reset before comparing, so an equal or older release reports kVD_NoAvailableAnswer.
             keVersionDiffer = ke_VersionDiffer.kVD_NoAvailableAnswer;

@@ -475,7 +475,9 @@ namespace sdt_interface
 			string sOrigPrj;
 			TreeNode trvRootNode = null;
 
-			fbdOriginalProjectPath.ShowDialog();
+			// Cancel leaves the last SelectedPath in place, so only OK may rebuild the tree and
+			// lose the files ticked in it.
+			if (fbdOriginalProjectPath.ShowDialog() != DialogResult.OK) {return;}
 
 			sOrigPrj = fbdOriginalProjectPath.SelectedPath;
 
@@ -536,7 +538,7 @@ namespace sdt_interface
 		{
 			string sNewPrj;
 
-			fbdModifiedProjectPath.ShowDialog();
+			if (fbdModifiedProjectPath.ShowDialog() != DialogResult.OK) {return;}
 
 			sNewPrj = fbdModifiedProjectPath.SelectedPath;
 

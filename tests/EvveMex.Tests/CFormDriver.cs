@@ -17,7 +17,7 @@ namespace EvveMex.Tests
 		public Form1 frmMain = new Form1();
 		// The titles and texts of the dialogs answered, in order.
 		public List<string> lstDialogs = new List<string>();
-		private string sFolderToGive = null;
+		private DialogResult dlrFolder = DialogResult.OK;
 
 		public CFormDriver()
 		{
@@ -36,11 +36,12 @@ namespace EvveMex.Tests
 		}
 
 		/// <summary>
-		/// Presses sButton; a folder dialog it opens gives sFolder, any other dialog is closed.
+		/// Presses sButton; a folder dialog it opens is answered with dlrAnswer, so it gives the
+		/// SelectedPath set before on OK, and any other dialog is closed.
 		/// </summary>
-		public void Press(string sButton, string sFolder = null)
+		public void Press(string sButton, DialogResult dlrAnswer = DialogResult.OK)
 		{
-			sFolderToGive = sFolder;
+			dlrFolder = dlrAnswer;
 			Timer tmrAnswer = new Timer();
 			tmrAnswer.Interval = 50;
 			tmrAnswer.Tick += AnswerDialog;
@@ -57,12 +58,15 @@ namespace EvveMex.Tests
 				if (frmOpen != frmMain && frmOpen.Visible && frmOpen.Modal)
 				{
 					string sText = frmOpen.Text;
+					DialogResult dlrAnswer = DialogResult.Cancel;
 					foreach (Control ctlChild in frmOpen.Controls)
 					{
 						sText += "|" + ctlChild.GetType().Name + ":" + ctlChild.Text;
+						// Only a folder dialog shows the folders as a tree.
+						if (ctlChild is TreeView) {dlrAnswer = dlrFolder;}
 					}
 					lstDialogs.Add(sText);
-					frmOpen.DialogResult = DialogResult.Cancel;
+					frmOpen.DialogResult = dlrAnswer;
 					return;
 				}
 			}

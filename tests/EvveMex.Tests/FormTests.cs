@@ -65,6 +65,11 @@ namespace EvveMex.Tests
 					ANodes(trvProject.Nodes).Select(trnNode => trnNode.Text).OrderBy(s => s));
 				Assert.Equal(Path.Combine(sProject, "lib", "deep", "util.CPP"), ANodes(trvProject.Nodes).Single(trnNode => trnNode.Text == "util.CPP").Name);
 
+				// Cancel on a second opening keeps the tree with the files ticked in it.
+				ANodes(trvProject.Nodes).Single(trnNode => trnNode.Text == "main.c").Checked = true;
+				objDriver.Press("btnSelectProject", DialogResult.Cancel);
+				Assert.Equal(new[] {"main.c"}, ACheckedNames(objDriver));
+
 				((FolderBrowserDialog)objDriver.Field("fbdModifiedProjectPath")).SelectedPath = sProject;
 				objDriver.Press("btnModifiedProject");
 				Assert.StartsWith("Not valid Destination Folder", objDriver.lstDialogs.Last());

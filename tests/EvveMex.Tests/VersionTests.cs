@@ -24,6 +24,7 @@ namespace EvveMex.Tests
 		[Theory]
 		[InlineData(" 2.0.0.0 ", ke_VersionDiffer.kVD_Major)]
 		[InlineData("1.3.0.0", ke_VersionDiffer.kVD_Minor)]
+		[InlineData(" 1.3 ", ke_VersionDiffer.kVD_Minor)]
 		[InlineData("  1.2.1.0 and more", ke_VersionDiffer.kVD_Build)]
 		[InlineData("1.2.0.2", ke_VersionDiffer.kVD_Revision)]
 		[InlineData("1.2.0.1", ke_VersionDiffer.kVD_NoAvailableAnswer)]
