@@ -31,7 +31,7 @@ public class CVersionManagement
     /// The argument is stored in address; the local version parts are read once here and never
     /// refreshed.
     /// </summary>
-    public CVersionManagement(string e)
+    public CVersionManagement(string sAddress)
     {
         SVersion = "";
         SMajor = "";
@@ -44,7 +44,7 @@ public class CVersionManagement
         SRevision_Web = "";
         SReply1 = "";
         SReply2 = "";
-        address = e;
+        address = sAddress;
         bWebClient = true;
 
         CExecutingAssembly = System.Reflection.Assembly.GetExecutingAssembly();
