@@ -339,14 +339,14 @@ namespace sdt_interface
 			this.QuickHelpToolStripMenuItem.Name = "QuickHelpToolStripMenuItem";
 			this.QuickHelpToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
 			this.QuickHelpToolStripMenuItem.Text = "QuickHelp";
-			this.QuickHelpToolStripMenuItem.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+			this.QuickHelpToolStripMenuItem.Click += new System.EventHandler(this.QuickHelpToolStripMenuItem_Click);
 			// 
 			// whatIsOriginalProjectToolStripMenuItem
 			// 
 			this.whatIsOriginalProjectToolStripMenuItem.Name = "whatIsOriginalProjectToolStripMenuItem";
 			this.whatIsOriginalProjectToolStripMenuItem.Size = new System.Drawing.Size(233, 22);
 			this.whatIsOriginalProjectToolStripMenuItem.Text = "What is the \"Original Project\"?";
-			this.whatIsOriginalProjectToolStripMenuItem.Click += new System.EventHandler(this.whatIsOriginalProkjectToolStripMenuItem_Click);
+			this.whatIsOriginalProjectToolStripMenuItem.Click += new System.EventHandler(this.whatIsOriginalProjectToolStripMenuItem_Click);
 			// 
 			// whatIsTheModifiedProjectToolStripMenuItem
 			// 
@@ -844,12 +844,12 @@ namespace sdt_interface
 			frmErrorOptionsForm.ShowDialog();
 		}
 
-		private void toolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void QuickHelpToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 		
 		}
 
-		private void whatIsOriginalProkjectToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void whatIsOriginalProjectToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			System.Windows.Forms.MessageBox.Show("The Original Project Folder is the folder of the " + 
 				"C/C++ project you want to test.", "EvveMex C/C++", MessageBoxButtons.OK, MessageBoxIcon.Information);
