@@ -612,7 +612,7 @@ namespace sdt_interface
 		/// Recursively adds a node for each file in SourceDirectory, then a node for each
 		/// subdirectory, which is filled the same way. A missing directory adds nothing.
 		/// </summary>
-		private void CreateTree(string SourceDirectory , TreeNode trvOrigPrj) 
+		private void CreateTree(string SourceDirectory , TreeNode trvParentNode) 
 		{
 			System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(SourceDirectory);
 		
@@ -631,7 +631,7 @@ namespace sdt_interface
 
 				trvFileNode.Name = aFileList[iCountFile].FullName;
 
-				trvOrigPrj.Nodes.Add(trvFileNode);
+				trvParentNode.Nodes.Add(trvFileNode);
 
 				iNumFile++;
 			}
@@ -648,12 +648,12 @@ namespace sdt_interface
 				// CheckAllChildNodesExt skips "?" so folders are never matched by extension.
 				trvFileNode.Name = "?";
 
-				trvOrigPrj.Nodes.Add(trvFileNode);
+				trvParentNode.Nodes.Add(trvFileNode);
 
 				// Files were added to this node first, so subdirectory i sits at child index
 				// aFileList.Length + i. Adding nodes in a different order would attach each
 				// subtree to the wrong node.
-				CreateTree(diDirInfo[iCountDir].FullName, trvOrigPrj.Nodes[aFileList.Length + iCountDir]);
+				CreateTree(diDirInfo[iCountDir].FullName, trvParentNode.Nodes[aFileList.Length + iCountDir]);
 			}
 		}
 
