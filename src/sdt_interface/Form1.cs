@@ -794,15 +794,6 @@ namespace sdt_interface
 
 			if (bRunUpdate == true)
 			{
-				System.Reflection.AssemblyName asnAssemblyName = null;
-
-				System.Reflection.Assembly asmAssembly = 
-					System.Reflection.Assembly.GetExecutingAssembly();
-
-				asnAssemblyName = asmAssembly.GetName();
-
-				string sTest = asnAssemblyName.Version.ToString();
-
 				CVersionManagement objCVersionManagement = new CVersionManagement(@"http://www.vendor.example/version.htm");
 
 				objCVersionManagement.ReadVersionWebPage();
