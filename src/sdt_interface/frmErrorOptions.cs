@@ -642,26 +642,22 @@ namespace sdt_interface
 		/// </summary>
 		public string SGetBufferOverflowOpt()
 		{
-			string sTemp = rtbBufferOverflow.Text;
-			return sTemp;
+			return rtbBufferOverflow.Text;
 		}
 
 		public string SGetBufferUnderflowOpt()
 		{
-			string sTemp = rtbBufferUnderflow.Text;
-			return sTemp;
+			return rtbBufferUnderflow.Text;
 		}
 
 		public string SGetNullPointerOpt()
 		{
-			string sTemp = rtbNullPointer.Text;
-			return sTemp;
+			return rtbNullPointer.Text;
 		}
 
 		public string SGetNegativePointerIndexOpt()
 		{
-			string sTemp = rtbNegativePointerIndex.Text;
-			return sTemp;
+			return rtbNegativePointerIndex.Text;
 		}
 
 		/// <summary>
