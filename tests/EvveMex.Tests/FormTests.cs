@@ -153,7 +153,7 @@ namespace EvveMex.Tests
 					((TabControl)frmOptions.Controls.Find("tbcErrorOptions", true)[0]).TabPages.Cast<TabPage>().Select(tbpPage => tbpPage.Text));
 				foreach (string sError in new[] {"NullPointer", "BufferOverflow", "BufferUnderflow", "NegativePointerIndex"})
 				{
-					tbcSelect(frmOptions, sError);
+					SelectTab(frmOptions, sError);
 					Control rtbBig = frmOptions.Controls.Find("rtb" + sError, true)[0];
 					Assert.Contains("exit(1);", rtbBig.Text);
 					((Button)frmOptions.Controls.Find("btn" + sError + "Vis", true)[0]).PerformClick();
@@ -165,7 +165,7 @@ namespace EvveMex.Tests
 			}
 		}
 
-		private static void tbcSelect(Form frmOptions, string sError)
+		private static void SelectTab(Form frmOptions, string sError)
 		{
 			((TabControl)frmOptions.Controls.Find("tbcErrorOptions", true)[0]).SelectedTab = (TabPage)frmOptions.Controls.Find("tbp" + sError, true)[0];
 		}
